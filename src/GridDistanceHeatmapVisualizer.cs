@@ -20,9 +20,8 @@ public static class GridDistanceHeatmapVisualizer
         {
             var distance = calculator.Resource.Get(point);
             // Dividing by MaxDistance maps the farthest visited cell to 1; the clamp below keeps
-            // any value outside 0..1 at the end colours. If MaxDistance is zero the float division
-            // gives infinity or NaN instead of throwing.
-            var normalized = (float)distance / calculator.MaxDistance;
+            // any value outside 0..1 at the end colours; Max keeps a lone start at 0, not NaN.
+            var normalized = (float)distance / Math.Max(calculator.MaxDistance, 1);
 
             // Color gradient (blue -> red)
             var color = Raylib.ColorLerp(Color.Blue, Color.Red, Math.Clamp(normalized, 0, 1));
